@@ -1,0 +1,6 @@
+namespace item_exchange_v1
+{
+    class ItemExchangeLod
+    {
+    }
+}
