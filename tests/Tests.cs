@@ -33,4 +33,12 @@ public class Tests
         Assert.Equal(new byte[] { 1, 2 }, File.ReadAllBytes(path));
         File.Delete(path);
     }
+
+    [Fact]
+    public void FileMenagerStartsWithIconOneAndEmptyLists()
+    {
+        Assert.Equal(1, FileMenager.lastIconID);
+        Assert.Empty(FileMenager.ItemExchange1);
+        Assert.Empty(FileMenager.SourceExchange);
+    }
 }

@@ -11,7 +11,7 @@ namespace item_exchange_v1
         /// windows-1251 is a Cyrillic code page; reading or writing the data files with another
         /// encoding garbles text.
         /// </summary>
-        private static Encoding encoder = Encoding.GetEncoding("windows-1251");
+        private static Encoding encoder = CodePagesEncodingProvider.Instance.GetEncoding("windows-1251");
         /// <summary>
         /// Starts at 1, not 0.
         /// </summary>
