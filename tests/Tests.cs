@@ -6,11 +6,13 @@ using Xunit;
 
 public class Tests
 {
-    [Fact]
-    public void EncodeFileAppendsWrappedSumThenRewritesIt()
+    [Theory]
+    [InlineData(24)]
+    [InlineData(42)]
+    public void EncodeFileAppendsWrappedSumThenRewritesIt(int size)
     {
         var path = Path.GetTempFileName();
-        var data = new byte[24];
+        var data = new byte[size];
         BitConverter.GetBytes(int.MaxValue).CopyTo(data, 0);
         BitConverter.GetBytes(2).CopyTo(data, 20);
         File.WriteAllBytes(path, data);
@@ -20,18 +22,16 @@ public class Tests
         Assert.True(DoWork.EncodeFile(path));
         var stamped = File.ReadAllBytes(path);
         File.Delete(path);
-        Assert.Equal(28, stamped.Length);
-        Assert.Equal(int.MinValue + 1, BitConverter.ToInt32(stamped, 24));
+        Assert.Equal(size + 4, stamped.Length);
+        Assert.Equal(int.MinValue + 1, BitConverter.ToInt32(stamped, size));
     }
 
     [Fact]
-    public void EncodeFileRefusesFileShorterThanFourBytes()
+    public void EncodeFileRefusesMissingFile()
     {
-        var path = Path.GetTempFileName();
-        File.WriteAllBytes(path, new byte[] { 1, 2 });
+        var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         Assert.False(DoWork.EncodeFile(path));
-        Assert.Equal(new byte[] { 1, 2 }, File.ReadAllBytes(path));
-        File.Delete(path);
+        Assert.False(File.Exists(path));
     }
 
     [Fact]

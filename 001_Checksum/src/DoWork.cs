@@ -13,8 +13,8 @@ namespace Checksum
       using (var reader = new BinaryReader(File.Open(filepath, FileMode.Open)))
       {
         // Words start at offsets 0, 20, 40 and so on. A 45-byte file reads offsets 0, 20 and 40.
-        // If a start lies within 4 bytes of the end, ReadInt32 throws.
-        for (int pos = 0; pos < size; pos += 20)
+        // A start within 4 bytes of the end is skipped, as no whole word lies there.
+        for (int pos = 0; pos + 4 <= size; pos += 20)
         {
           reader.BaseStream.Seek(pos, SeekOrigin.Begin);
           current = reader.ReadInt32();
@@ -53,7 +53,7 @@ namespace Checksum
     public static bool CheckSumExist(string filepath)
     {
       
-      if (GetCurrentSum(filepath) == CalculateSum(filepath, GetFileSize(filepath)))
+      if (GetFileSize(filepath) >= 4 && GetCurrentSum(filepath) == CalculateSum(filepath, GetFileSize(filepath) - 4))
         return true;
       else
         return false;
@@ -65,7 +65,7 @@ namespace Checksum
       {
         if (CheckSumExist(filepath))
         {
-          Int32 sum = CalculateSum(filepath, GetFileSize(filepath));
+          Int32 sum = CalculateSum(filepath, GetFileSize(filepath) - 4);
           using (var m = new BinaryWriter(File.Open(filepath, FileMode.Open)))
           {
             m.BaseStream.Seek(-4, SeekOrigin.End);
