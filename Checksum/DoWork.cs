@@ -31,8 +31,7 @@ namespace Checksum
     {
       var info = new FileInfo(filepath);
       // Files over Int32.MaxValue bytes throw OverflowException here.
-      Int32 size = Convert.ToInt32(info.Length);
-      return size;
+      return Convert.ToInt32(info.Length);
     }
     
     public static Int32 GetCurrentSum(string filepath)
